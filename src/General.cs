@@ -16,25 +16,25 @@ namespace Airport_Hotel_Display
         /// Station numbers run from 0 at Eagle Junction to 18 at Varsity Lakes, following the order
         /// of stations on the line.
         /// </summary>
-        public const int HOTEL_VarsityLakes = 18;
-        public const int HOTEL_Robina = 17;
-        public const int HOTEL_Nerang = 16;
-        public const int HOTEL_Helensvale = 15;
-        public const int HOTEL_Coomera = 14;
-        public const int HOTEL_Ormeau = 13;
-        public const int HOTEL_Beenleigh = 12;
-        public const int HOTEL_Loganlea = 11;
-        public const int HOTEL_Altandi = 10;
-        public const int HOTEL_ParkRoad = 9;
-        public const int HOTEL_SouthBank = 8;
-        public const int HOTEL_SouthBrisbane = 7;
-        public const int HOTEL_RomaStreet = 6;
-        public const int HOTEL_Central = 5;
-        public const int HOTEL_FortitudeValley = 4;
-        public const int HOTEL_BowenHills = 3;
-        public const int HOTEL_Albion = 2;
-        public const int HOTEL_Wooloowin = 1;
-        public const int HOTEL_EagleJunction = 0;
+        public const int STATION_VarsityLakes = 18;
+        public const int STATION_Robina = 17;
+        public const int STATION_Nerang = 16;
+        public const int STATION_Helensvale = 15;
+        public const int STATION_Coomera = 14;
+        public const int STATION_Ormeau = 13;
+        public const int STATION_Beenleigh = 12;
+        public const int STATION_Loganlea = 11;
+        public const int STATION_Altandi = 10;
+        public const int STATION_ParkRoad = 9;
+        public const int STATION_SouthBank = 8;
+        public const int STATION_SouthBrisbane = 7;
+        public const int STATION_RomaStreet = 6;
+        public const int STATION_Central = 5;
+        public const int STATION_FortitudeValley = 4;
+        public const int STATION_BowenHills = 3;
+        public const int STATION_Albion = 2;
+        public const int STATION_Wooloowin = 1;
+        public const int STATION_EagleJunction = 0;
 
         public static System.Drawing.Text.PrivateFontCollection privateFonts;
         public static bool startAtDomestic;
@@ -51,25 +51,25 @@ namespace Airport_Hotel_Display
             string name = "";
             switch (stationID)
             {
-                case HOTEL_EagleJunction: name = "eaglejunction"; break;
-                case HOTEL_Wooloowin: name = "wooloowin"; break;
-                case HOTEL_Albion: name = "albion"; break;
-                case HOTEL_BowenHills: name = "bowenhills"; break;			
-				case HOTEL_FortitudeValley: name = "fortitudevalley"; break;
-                case HOTEL_Central: name = "central"; break;
-                case HOTEL_RomaStreet: name = "romastreet"; break;
-                case HOTEL_SouthBrisbane: name = "southbrisbane"; break;
-                case HOTEL_SouthBank: name = "southbank"; break;
-                case HOTEL_ParkRoad: name = "parkroad"; break;
-                case HOTEL_Altandi: name = "altandi"; break;
-                case HOTEL_Loganlea: name = "loganlea"; break;
-                case HOTEL_Beenleigh: name = "beenleigh"; break;
-                case HOTEL_Ormeau: name = "ormeau"; break;
-                case HOTEL_Coomera: name = "coomera"; break;
-                case HOTEL_Helensvale: name = "helensvale"; break;
-                case HOTEL_Nerang: name = "nerang"; break;
-                case HOTEL_Robina: name = "robina"; break;
-                case HOTEL_VarsityLakes: name = "varsitylakes"; break; 
+                case STATION_EagleJunction: name = "eaglejunction"; break;
+                case STATION_Wooloowin: name = "wooloowin"; break;
+                case STATION_Albion: name = "albion"; break;
+                case STATION_BowenHills: name = "bowenhills"; break;			
+				case STATION_FortitudeValley: name = "fortitudevalley"; break;
+                case STATION_Central: name = "central"; break;
+                case STATION_RomaStreet: name = "romastreet"; break;
+                case STATION_SouthBrisbane: name = "southbrisbane"; break;
+                case STATION_SouthBank: name = "southbank"; break;
+                case STATION_ParkRoad: name = "parkroad"; break;
+                case STATION_Altandi: name = "altandi"; break;
+                case STATION_Loganlea: name = "loganlea"; break;
+                case STATION_Beenleigh: name = "beenleigh"; break;
+                case STATION_Ormeau: name = "ormeau"; break;
+                case STATION_Coomera: name = "coomera"; break;
+                case STATION_Helensvale: name = "helensvale"; break;
+                case STATION_Nerang: name = "nerang"; break;
+                case STATION_Robina: name = "robina"; break;
+                case STATION_VarsityLakes: name = "varsitylakes"; break; 
             }
             return name;
         }
@@ -86,25 +86,25 @@ namespace Airport_Hotel_Display
             string name = "";
             switch (stationID)
             {
-                case HOTEL_VarsityLakes: name = "Varsity Lakes"; break;
-                case HOTEL_Robina: name = "Robina"; break;
-                case HOTEL_Nerang: name = "Nerang"; break;
-                case HOTEL_Helensvale: name = "Helensvale"; break;
-                case HOTEL_Coomera: name = "Coomera"; break;
-                case HOTEL_Ormeau: name = "Ormeau"; break;
-                case HOTEL_Beenleigh: name = "Beenleigh"; break;
-                case HOTEL_Loganlea: name = "Loganlea"; break;
-                case HOTEL_Altandi: name = "Altandi"; break;
-                case HOTEL_ParkRoad: name = "Park Road"; break;
-                case HOTEL_SouthBank: name = "Southbank"; break;
-                case HOTEL_SouthBrisbane: name = "South Brisbane"; break;
-                case HOTEL_RomaStreet: name = "Roma Street"; break;
-                case HOTEL_Central: name = "Central Station"; break;
-                case HOTEL_FortitudeValley: name = "Fortitude Valley"; break;
-                case HOTEL_BowenHills: name = "Bowen Hills"; break;
-                case HOTEL_Albion: name = "Albion"; break;
-                case HOTEL_Wooloowin: name = "Wooloowin"; break;
-                case HOTEL_EagleJunction: name = "Eagle Junction"; break;
+                case STATION_VarsityLakes: name = "Varsity Lakes"; break;
+                case STATION_Robina: name = "Robina"; break;
+                case STATION_Nerang: name = "Nerang"; break;
+                case STATION_Helensvale: name = "Helensvale"; break;
+                case STATION_Coomera: name = "Coomera"; break;
+                case STATION_Ormeau: name = "Ormeau"; break;
+                case STATION_Beenleigh: name = "Beenleigh"; break;
+                case STATION_Loganlea: name = "Loganlea"; break;
+                case STATION_Altandi: name = "Altandi"; break;
+                case STATION_ParkRoad: name = "Park Road"; break;
+                case STATION_SouthBank: name = "Southbank"; break;
+                case STATION_SouthBrisbane: name = "South Brisbane"; break;
+                case STATION_RomaStreet: name = "Roma Street"; break;
+                case STATION_Central: name = "Central Station"; break;
+                case STATION_FortitudeValley: name = "Fortitude Valley"; break;
+                case STATION_BowenHills: name = "Bowen Hills"; break;
+                case STATION_Albion: name = "Albion"; break;
+                case STATION_Wooloowin: name = "Wooloowin"; break;
+                case STATION_EagleJunction: name = "Eagle Junction"; break;
 
             }
             return name;
