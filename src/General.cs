@@ -119,7 +119,7 @@ namespace Airport_Hotel_Display
         public static bool connectToDatabase()
         {
             string connString;
-            bool ats_status = false;
+            bool connected = false;
             // The database lives under the shared application-data folder, not the install folder,
             // so every user account on the kiosk opens the same file.
             string dbfilename = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Jalnonia\\airporthotel1.0.mdb";
@@ -137,7 +137,7 @@ namespace Airport_Hotel_Display
                 dbCommand.Connection = dbConn;
                 // This is set only after Open succeeded and the command was attached, so true
                 // means dbConn and dbCommand are both ready to use.
-                ats_status = true;
+                connected = true;
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace Airport_Hotel_Display
                 Interaction.MsgBox("SelnoVel was unable to open the local data table!\r\nReason: " + db_exception.Message, MsgBoxStyle.Critical, null);
                 ProjectData.ClearProjectError();
             }
-            return ats_status;
+            return connected;
         }
 
         public static void closeDBConnection()
