@@ -144,10 +144,9 @@ namespace Airport_Hotel_Display
                 // SetProjectError and ClearProjectError keep the Visual Basic Err state in step
                 // with the caught exception.
                 ProjectData.SetProjectError(ex);
-                Exception db_exception = ex;
                 // The user is told why the open failed and the caller gets false, so nothing is
                 // thrown out of this method.
-                Interaction.MsgBox("SelnoVel was unable to open the local data table!\r\nReason: " + db_exception.Message, MsgBoxStyle.Critical, null);
+                Interaction.MsgBox("SelnoVel was unable to open the local data table!\r\nReason: " + ex.Message, MsgBoxStyle.Critical, null);
                 ProjectData.ClearProjectError();
             }
             return connected;
