@@ -6,7 +6,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace Airport_Hotel_Display.My
@@ -15,7 +14,7 @@ namespace Airport_Hotel_Display.My
     internal sealed class MySettings : ApplicationSettingsBase
     {
         private static bool addedHandler;
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
         private static MySettings defaultInstance = (MySettings)MySettings.Synchronized(new MySettings());
 
         [DebuggerNonUserCode]
@@ -38,9 +37,8 @@ namespace Airport_Hotel_Display.My
             {
                 if (!addedHandler)
                 {
-                    object obj2 = addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(obj2);
-                    Monitor.Enter(obj2);
+                    ObjectFlowControl.CheckForSyncLockOnValueType(addedHandlerLockObject);
+                    Monitor.Enter(addedHandlerLockObject);
                     try
                     {
                         if (!addedHandler)
@@ -51,7 +49,7 @@ namespace Airport_Hotel_Display.My
                     }
                     finally
                     {
-                        Monitor.Exit(obj2);
+                        Monitor.Exit(addedHandlerLockObject);
                     }
                 }
                 return defaultInstance;
